@@ -17,7 +17,7 @@ namespace TLD_8217
         {
             try
             {
-                if (!File.Exists(Directory.GetCurrentDirectory() + @"\P05.DLL"))
+                if (!File.Exists(Path.Combine(Directory.GetCurrentDirectory(), "P05.DLL")))
                 {
                     IT_ABS.DLL_Logs.AddErro("Não foi encontrada a DLL P05.DLL!");
                     return false;
